@@ -24,7 +24,7 @@ namespace web_sluzba
                 param = args[0].ToUpper();
                 // param is already upper case. A name containing ".npl" after its first character
                 // gets the FILE= prefix.
-                if (param.ToUpper().IndexOf("FILE=") == -1 && param.ToLower().IndexOf(".npl")>0)
+                if (param.IndexOf("FILE=") == -1 && param.ToLower().IndexOf(".npl")>0)
                     param = "FILE=" + param;
                 if (args.Length > 1)
                     param2 = args[1];
